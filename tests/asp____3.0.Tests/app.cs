@@ -1,0 +1,172 @@
+// 测试帮手：建数据库文件，启动替身服务器，打开 Form1，调用它的处理程序，读出并关掉弹出的对话框。
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Windows.Forms;
+using Mono.Data.Sqlite;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace asp开发工具3._版.tests
+{
+	static class app
+	{
+		public static readonly string root = find_root();
+		static readonly List<Process> servers = new List<Process>();
+
+		static app()
+		{
+			AppDomain.CurrentDomain.ProcessExit += (s, e) => servers.ForEach(p => p.Kill());
+			int port = start_server("update_server.py");
+			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
+		}
+
+		static string find_root()
+		{
+			string dir = AppDomain.CurrentDomain.BaseDirectory;
+			while (!Directory.Exists(Path.Combine(dir, "stubs")))
+			{
+				dir = Path.GetDirectoryName(dir);
+			}
+			return dir;
+		}
+
+		//在空闲端口上启动 stubs/ 里的服务器，等它能连上
+		public static int start_server(string script, string args = "", int port = 0)
+		{
+			if (port == 0)
+			{
+				TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+				free.Start();
+				port = ((IPEndPoint)free.LocalEndpoint).Port;
+				free.Stop();
+			}
+			servers.Add(Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", script) + " " + port + " " + args) { UseShellExecute = false }));
+			for (int i = 0; i < 100; i++)
+			{
+				try
+				{
+					new TcpClient("127.0.0.1", port).Close();
+					return port;
+				}
+				catch (SocketException)
+				{
+					System.Threading.Thread.Sleep(100);
+				}
+			}
+			throw new Exception(script + " 没有启动");
+		}
+
+		public static string temp_dir()
+		{
+			string dir = Path.Combine(Path.GetTempPath(), "aspgj-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(dir);
+			return dir;
+		}
+
+		//新的 SQLite 数据库文件（这里的 Access .mdb）
+		public static string create_db(string file, string sql)
+		{
+			exec(file, sql);
+			return file;
+		}
+
+		public static void exec(string file, string sql)
+		{
+			using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
+			{
+				conn.Open();
+				new SqliteCommand(sql, conn).ExecuteNonQuery();
+			}
+		}
+
+		public static List<string> rows(string file, string sql)
+		{
+			List<string> result = new List<string>();
+			using (SqliteConnection conn = new SqliteConnection("Data Source=" + file))
+			{
+				conn.Open();
+				SqliteDataReader reader = new SqliteCommand(sql, conn).ExecuteReader();
+				while (reader.Read())
+				{
+					result.Add(string.Join("|", Enumerable.Range(0, reader.FieldCount).Select(i => reader[i].ToString())));
+				}
+			}
+			return result;
+		}
+
+		//程序自带的 db1.mdb 的副本，可以先存几条连接
+		public static string db1(string sql = "")
+		{
+			string file = Path.Combine(temp_dir(), "db1.mdb");
+			File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "db1.mdb"), file);
+			if (sql != "")
+			{
+				exec(file, sql);
+			}
+			return file;
+		}
+
+		public static Form1 open(string db1_file)
+		{
+			Form1 form = new Form1();
+			form.dbpath = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + db1_file;
+			form.Show();
+			return form;
+		}
+
+		public static T get<T>(object form, string name)
+		{
+			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
+		}
+
+		//调用处理程序；返回期间弹出的每个对话框的文字（MessageBox 的文字，Form2 的 str）。
+		//其它对话框（wheredlg、orderby、选文件）先交给 fill 操作，再按 answer 关掉。
+		public static List<string> click(Form form, string handler, Action<Form> fill = null, DialogResult answer = DialogResult.OK)
+		{
+			List<string> shown = new List<string>();
+			HashSet<Form> seen = new HashSet<Form>();
+			Timer timer = new Timer();
+			timer.Interval = 20;
+			timer.Tick += (s, e) =>
+			{
+				foreach (Form dialog in Application.OpenForms.Cast<Form>().ToArray())
+				{
+					if (!dialog.Modal || !dialog.Visible || !seen.Add(dialog)) continue;
+					FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+					if (text != null)
+					{
+						shown.Add((string)text.GetValue(dialog));
+						dialog.DialogResult = answer;
+					}
+					else if (dialog is Form2)
+					{
+						shown.Add(((Form2)dialog).str);
+						dialog.DialogResult = DialogResult.OK;
+					}
+					else
+					{
+						fill(dialog);
+						dialog.DialogResult = answer;
+					}
+				}
+			};
+			timer.Start();
+			try
+			{
+				form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+			}
+			finally
+			{
+				timer.Dispose();
+			}
+			return shown;
+		}
+	}
+}
