@@ -137,6 +137,7 @@ namespace asp开发工具3._版
 		//下拉框改变选项
 		void server_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (server.SelectedIndex < 0) { return; }//mono 删掉选中的项时也会触发本事件
 			string selectedserver = server.Items[server.SelectedIndex].ToString();
 			//获取已有链接
 			OleDbConnection conn = new OleDbConnection(dbpath);
@@ -166,7 +167,7 @@ namespace asp开发工具3._版
 				if (db_type0 == 1)
 				{
 					browse.Enabled = true;
-					dbtype1.Select();
+					dbtype1.Checked = true;
 					dbname.Enabled = false;
 					username.Enabled = false;
 				}
@@ -175,23 +176,23 @@ namespace asp开发工具3._版
 					if (db_type0 == 2)
 					{
 						browse.Enabled = false;
-						dbtype2.Select();
+						dbtype2.Checked = true;
 					}
 					else
 					{
 						browse.Enabled = false;
-						dbtype3.Select();
+						dbtype3.Checked = true;
 					}
 					dbname.Enabled = true;
 					username.Enabled = true;
 				}
 				if (safe_type0 == 1)
 				{
-					safe1.Select();
+					safe1.Checked = true;
 				}
 				else
 				{
-					safe2.Select();
+					safe2.Checked = true;
 				}
 			}
 			reader.Close();
@@ -736,7 +737,7 @@ namespace asp开发工具3._版
 					dbname.Text = "";
 					username.Text = "";
 					password.Text = "";
-					dbtype1.Select();
+					dbtype1.Checked = true;
 				}
 			}
 			else
