@@ -121,14 +121,38 @@ namespace asp开发工具3._版.tests
 			return form;
 		}
 
+		//有 news、users 两个表的 Access 数据库
+		public static string news_mdb()
+		{
+			return create_db(Path.Combine(temp_dir(), "news.mdb"),
+				"create table news(id integer primary key autoincrement, title text, hits int);" +
+				"create table users(uid integer primary key, name text)");
+		}
+
+		//Form1 连上 news_mdb；safe 为 2 时选“过滤”
+		public static Form1 connect_access(int safe = 1)
+		{
+			Form1 form = open(db1());
+			get<ComboBox>(form, "server").Text = news_mdb();
+			get<RadioButton>(form, "safe" + safe).Checked = true;
+			click(form, "Button2Click");
+			return form;
+		}
+
 		public static T get<T>(object form, string name)
 		{
 			return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(form);
 		}
 
-		//调用处理程序；返回期间弹出的每个对话框的文字（MessageBox 的文字，Form2 的 str）。
-		//其它对话框（wheredlg、orderby、选文件）先交给 fill 操作，再按 answer 关掉。
+		//调用处理程序，见 dialogs
 		public static List<string> click(Form form, string handler, Action<Form> fill = null, DialogResult answer = DialogResult.OK)
+		{
+			return dialogs(() => form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null }), fill, answer);
+		}
+
+		//做 act；返回期间弹出的每个对话框的文字（MessageBox 的文字，Form2 显示的代码）。
+		//其它对话框（wheredlg、orderby、选文件）先交给 fill 操作，再按 answer 关掉。
+		public static List<string> dialogs(Action act, Action<Form> fill = null, DialogResult answer = DialogResult.OK)
 		{
 			List<string> shown = new List<string>();
 			HashSet<Form> seen = new HashSet<Form>();
@@ -147,7 +171,7 @@ namespace asp开发工具3._版.tests
 					}
 					else if (dialog is Form2)
 					{
-						shown.Add(((Form2)dialog).str);
+						shown.Add(get<TextBox>(dialog, "code_txt").Text);
 						dialog.DialogResult = DialogResult.OK;
 					}
 					else
@@ -160,7 +184,7 @@ namespace asp开发工具3._版.tests
 			timer.Start();
 			try
 			{
-				form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, null });
+				act();
 			}
 			finally
 			{

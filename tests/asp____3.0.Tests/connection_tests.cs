@@ -10,17 +10,10 @@ namespace asp开发工具3._版.tests
 	//系统设置：Access 数据库的连接
 	public class connection_tests
 	{
-		static string news_mdb()
-		{
-			return app.create_db(Path.Combine(app.temp_dir(), "news.mdb"),
-				"create table news(id integer primary key autoincrement, title text, hits int);" +
-				"create table users(uid integer primary key, name text)");
-		}
-
 		[Fact]
 		public void browse_puts_the_chosen_mdb_file_in_server()
 		{
-			string mdb = news_mdb();
+			string mdb = app.news_mdb();
 			Form1 form = app.open(app.db1());
 			OpenFileDialog chooser = app.get<OpenFileDialog>(form, "openFileDialog1");
 			app.click(form, "Button1Click", dialog =>
@@ -36,7 +29,7 @@ namespace asp开发工具3._版.tests
 		[Fact]
 		public void connect_saves_the_connection_and_fills_every_table_list()
 		{
-			string mdb = news_mdb();
+			string mdb = app.news_mdb();
 			string db1 = app.db1();
 			Form1 form = app.open(db1);
 			app.get<ComboBox>(form, "server").Text = mdb;
@@ -60,7 +53,7 @@ namespace asp开发工具3._版.tests
 			string db1 = app.db1();
 			Form1 form = app.open(db1);
 			Assert.Equal(new[] { "路径必须填写！" }, app.click(form, "Button2Click"));
-			app.get<ComboBox>(form, "server").Text = news_mdb();
+			app.get<ComboBox>(form, "server").Text = app.news_mdb();
 			app.get<TextBox>(form, "rs_txt").Text = "";
 			Assert.Equal(new[] { "Rs值必须填写！" }, app.click(form, "Button2Click"));
 			Assert.Empty(app.rows(db1, "select * from aspprogram"));

@@ -797,7 +797,7 @@ namespace asp开发工具3._版
 			opencode += "Sub OpenConn() '连接数据库代码\r\n";
 			if (db_type0 == 1)
 			{
-				string[] db = server_txt0.Split('\\');
+				string[] db = server_txt0.Split('\\', '/');
 				opencode += "    db=\"" + db[db.Length - 1].ToString() + "\"\r\n";
 				opencode += "    path = server.MapPath(db)\r\n";
 				opencode += "    Set conn = server.CreateObject(\"adodb.Connection\")\r\n";
