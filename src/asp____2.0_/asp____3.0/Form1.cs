@@ -1533,7 +1533,7 @@ namespace asp开发工具3._版
 							}
 							else
 							{
-								int searstart = where.IndexOf("@@ " + tempvalue);
+								int searstart = where.IndexOf("@@" + tempvalue);
 								if (searstart > 0)
 								{
 									string cstart = where.Substring(searstart - 1, 1);
@@ -1554,7 +1554,7 @@ namespace asp开发工具3._版
 							}
 						}
 						vbcode = vbcode + collp[i].ToString() + " = " + tempvalue + "\r\n";
-						where = where.Replace("@@" + tempvalue + "@", "\" & " + collp[i].ToString() + " & \"");
+						where = where.Replace("@@ " + collv[i].ToString().Trim() + "@", "\" & " + collp[i].ToString() + " & \"");
 					}
 					if (headers.Length > 0)
 					{
