@@ -11,18 +11,26 @@ using System.Windows.Forms;
 using Mono.Data.Sqlite;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace asp开发工具3._版.tests
 {
+	//所有测试在一个集合里依次运行，跑完后关掉启动过的替身服务器
+	[CollectionDefinition("app")]
+	public class app_collection : ICollectionFixture<app_collection>, IDisposable
+	{
+		public void Dispose()
+		{
+			app.servers.ForEach(p => p.Kill());
+		}
+	}
+
 	static class app
 	{
 		public static readonly string root = find_root();
-		static readonly List<Process> servers = new List<Process>();
+		public static readonly List<Process> servers = new List<Process>();
+		static string sql_folder;
 
 		static app()
 		{
-			AppDomain.CurrentDomain.ProcessExit += (s, e) => servers.ForEach(p => p.Kill());
 			int port = start_server("update_server.py");
 			Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + port);
 		}
@@ -61,6 +69,19 @@ namespace asp开发工具3._版.tests
 				}
 			}
 			throw new Exception(script + " 没有启动");
+		}
+
+		//SQL Server 替身（端口 1433）里的新数据库，返回数据库名
+		public static string create_sql_db(string sql)
+		{
+			if (sql_folder == null)
+			{
+				sql_folder = temp_dir();
+				start_server("tds_server.py", sql_folder, 1433);
+			}
+			string name = "shop" + Guid.NewGuid().ToString("N").Substring(0, 8);
+			create_db(Path.Combine(sql_folder, name + ".db"), sql);
+			return name;
 		}
 
 		public static string temp_dir()

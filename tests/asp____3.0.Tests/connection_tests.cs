@@ -8,6 +8,7 @@ using Xunit;
 namespace asp开发工具3._版.tests
 {
 	//系统设置：Access 数据库的连接
+	[Collection("app")]
 	public class connection_tests
 	{
 		[Fact]

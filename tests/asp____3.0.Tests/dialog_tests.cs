@@ -5,6 +5,7 @@ using Xunit;
 namespace asp开发工具3._版.tests
 {
 	//Where条件（wheredlg）和 Order顺序（orderby）
+	[Collection("app")]
 	public class dialog_tests
 	{
 		const string condition = "where title='@@ request.Form(\"title\")@' and id=@@ request.Querystring(\"id\")@";

@@ -5,6 +5,7 @@ using Xunit;
 namespace asp开发工具3._版.tests
 {
 	//代码生成：查询、调用分页、添加、修改、删除、常用函数、表单，读 Form2 显示的代码
+	[Collection("app")]
 	public class generator_tests
 	{
 		//查询代码：选 news 表，勾上 title、hits

@@ -6,6 +6,7 @@ using Xunit;
 
 namespace asp开发工具3._版.tests
 {
+	[Collection("app")]
 	public class start_tests
 	{
 		[Fact]
