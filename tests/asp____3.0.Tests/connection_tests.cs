@@ -40,16 +40,25 @@ namespace asp开发工具3._版.tests
 				Assert.Equal(new[] { "news", "users" }, app.get<ComboBox>(form, list).Items.Cast<string>());
 			}
 			Assert.Equal(new[] { "1|" + mdb + "|1|Rs" }, app.rows(db1, "select db_type,server_txt,safe_type,rs_txt from aspprogram"));
-			//同一个路径再保存：更新原来那条
+			//同一个路径再保存：更新原来那条；已选的表和字段清空时不出错
+			foreach (string list in new[] { "seach_tablename", "add_tablename", "modify_tablename", "del_tablename", "form_tablename" })
+			{
+				app.get<ComboBox>(form, list).SelectedIndex = 0;
+			}
+			foreach (string list in new[] { "search_fieldname", "add_fieldname", "modify_fieldname", "form_fieldname" })
+			{
+				app.get<CheckedListBox>(form, list).SelectedIndex = 0;
+			}
 			app.get<TextBox>(form, "rs_txt").Text = "rs2";
 			app.get<RadioButton>(form, "safe2").Checked = true;
-			app.click(form, "Button2Click");
+			Assert.Equal(new[] { "链接成功！" }, app.click(form, "Button2Click"));
 			Assert.Equal(new[] { "1|" + mdb + "|2|rs2" }, app.rows(db1, "select db_type,server_txt,safe_type,rs_txt from aspprogram"));
+			Assert.Empty(app.get<CheckedListBox>(form, "search_fieldname").Items);
 			form.Dispose();
 		}
 
 		[Fact]
-		public void connect_checks_path_and_rs_first()
+		public void connect_checks_path_and_rs_first_and_tells_when_the_file_is_not_there()
 		{
 			string db1 = app.db1();
 			Form1 form = app.open(db1);
@@ -57,6 +66,10 @@ namespace asp开发工具3._版.tests
 			app.get<ComboBox>(form, "server").Text = app.news_mdb();
 			app.get<TextBox>(form, "rs_txt").Text = "";
 			Assert.Equal(new[] { "Rs值必须填写！" }, app.click(form, "Button2Click"));
+			//文件不在：提示连接失败，不保存
+			app.get<TextBox>(form, "rs_txt").Text = "Rs";
+			app.get<ComboBox>(form, "server").Text = Path.Combine(app.temp_dir(), "none.mdb");
+			Assert.Equal(new[] { "数据库连接失败！请检查路径是否正确？" }, app.click(form, "Button2Click"));
 			Assert.Empty(app.rows(db1, "select * from aspprogram"));
 			form.Dispose();
 		}

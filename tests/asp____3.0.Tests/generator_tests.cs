@@ -95,6 +95,19 @@ namespace asp开发工具3._版.tests
 		}
 
 		[Fact]
+		public void a_table_without_a_primary_key_gives_every_field_and_no_key_condition()
+		{
+			Form1 form = app.connect_access();
+			app.exec(app.get<ComboBox>(form, "server").Text, "create table notes(title text, body text)");
+			app.click(form, "Button2Click");
+			ComboBox tables = app.get<ComboBox>(form, "add_tablename");
+			tables.SelectedIndex = tables.Items.IndexOf("notes");
+			Assert.Equal(new[] { "title", "body" }, app.get<CheckedListBox>(form, "add_fieldname").CheckedItems.Cast<string>());
+			Assert.Contains("    sql=\"select title,body from notes\"\r\n", generate(form, "button10_Click"));
+			form.Dispose();
+		}
+
+		[Fact]
 		public void modify_code_updates_the_ticked_fields_with_and_without_where()
 		{
 			Form1 form = app.connect_access();
@@ -104,13 +117,14 @@ namespace asp开发工具3._版.tests
 			fields.SelectedIndex = 1;
 			Assert.Equal("Select hits from news", app.get<TextBox>(form, "modify_sqlyj").Text);
 			string code = generate(form, "button11_Click");
+			Assert.Contains("Function Modify_news(hits)\r\n    Dim sql,Rs\r\n", code);
 			Assert.Contains("    sql=\"Select hits from news\"\r\n", code);
 			Assert.Contains("    Rs(\"hits\") = hits\r\n    Rs.update\r\n", code);
 			app.get<TextBox>(form, "modify_where2").Text = "where id=@@ request.Querystring(\"id\")@";
 			fields.SelectedIndex = 0;
 			code = generate(form, "button11_Click");
 			Assert.StartsWith("    id = request(\"id\")\r\n    title = request(\"title\")\r\n", code);
-			Assert.Contains("Function Modify_news(id,title,hits)\r\n", code);
+			Assert.Contains("Function Modify_news(id,title,hits)\r\n    Dim sql,Rs\r\n", code);
 			Assert.Contains("    sql=\"Select title,hits from news where id=\" & id & \"\"\r\n", code);
 			form.Dispose();
 		}
@@ -176,7 +190,17 @@ namespace asp开发工具3._版.tests
 			Assert.StartsWith("'功能防sql注入，包括字符型变量和数字型变量。\r\n", saferequest);
 			Assert.Contains("Function SafeRequest(ParaName,ParaType,lenlimit)\r\n", saferequest);
 			Assert.StartsWith("Sub OpenConn() '连接数据库代码\r\n    db=\"news.mdb\"\r\n    path = server.MapPath(db)\r\n", generate(form, "button7_Click"));
-			Assert.StartsWith("Function fpage(cs,sql,page,page_size)\r\n", generate(form, "button9_Click"));
+			string fpage = generate(form, "button9_Click");
+			Assert.StartsWith("Function fpage(cs,sql,page,page_size)\r\n", fpage);
+			Assert.Contains("  s=Split(cs,\"|\")\r\n", fpage);
+			Assert.Contains("        s2 = s2 & \"&\" & s(i) &\"=\" & server.URLEncode(request(s(i)))\r\n", fpage);
+			Assert.Contains("  Set rs=Server.CreateObject(\"Adodb.Recordset\")\r\n  rs.open sql2,conn,1,1\r\n", fpage);
+			Assert.Contains("  end If\r\n  page=cint(page)\r\n", fpage);
+			//页码链接：page、s2 和后面的文字连成一个合法的 VBScript 表达式
+			Assert.Contains("page=\" & page-1 & s2 & \"\"\">上一页</a> | \" & vbnewline\r\n", fpage);
+			Assert.Contains("page=\" & i & s2 & \"\"\"> \" & i & \"</a> \" & vbnewline\r\n", fpage);
+			Assert.Contains("page=\"&page+1 & s2 & \"&\"\"\">下一页</a>", fpage);
+			Assert.Contains("page=\"&pagenum & s2 & \"&\"\"\">尾页</a>", fpage);
 			form.Dispose();
 		}
 

@@ -47,7 +47,7 @@ namespace asp开发工具3._版.tests
 		}
 
 		[Fact]
-		public void connect_checks_database_user_and_password()
+		public void connect_checks_database_user_and_password_and_tells_when_it_fails()
 		{
 			Form1 form = app.open(app.db1());
 			app.get<RadioButton>(form, "dbtype2").Checked = true;
@@ -57,6 +57,10 @@ namespace asp开发工具3._版.tests
 			Assert.Equal(new[] { "请输入用户名" }, app.click(form, "Button2Click"));
 			app.get<TextBox>(form, "username").Text = "sa";
 			Assert.Equal(new[] { "请输入密码" }, app.click(form, "Button2Click"));
+			//没有这个数据库：提示连接失败
+			app.create_sql_db("select 1");
+			app.get<TextBox>(form, "password").Text = "pw";
+			Assert.Equal(new[] { "数据库连接失败！" }, app.click(form, "Button2Click"));
 			form.Dispose();
 		}
 

@@ -1,5 +1,7 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -21,6 +23,28 @@ namespace asp开发工具3._版.tests
 			Assert.Equal("最新版本：3.02", app.get<Label>(form, "program_newver").Text);
 			Assert.True(app.get<LinkLabel>(form, "down_load").Visible);
 			form.Dispose();
+		}
+
+		[Fact]
+		public void an_unreachable_update_host_shows_the_network_message()
+		{
+			TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
+			closed.Start();
+			int port = ((IPEndPoint)closed.LocalEndpoint).Port;
+			closed.Stop();
+			IWebProxy proxy = WebRequest.DefaultWebProxy;
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+			try
+			{
+				Form1 form = app.open(app.db1());
+				Assert.Equal("请检查您的网络情况", app.get<Label>(form, "program_newver").Text);
+				Assert.False(app.get<LinkLabel>(form, "down_load").Visible);
+				form.Dispose();
+			}
+			finally
+			{
+				WebRequest.DefaultWebProxy = proxy;
+			}
 		}
 
 		[Fact]

@@ -73,36 +73,44 @@ namespace asp开发工具3._版
 			//检测更新
 			if (NetworkInterface.GetIsNetworkAvailable())
 			{
-				//获取升级服务器的升级文件路径
-				string url = "http://tools.example/xml/aspgj.xml";
-				XmlDocument xmlDoc = new XmlDocument();
-				xmlDoc.XmlResolver = null;
-				xmlDoc.Load(url);
+				try
+				{
+					//获取升级服务器的升级文件路径
+					string url = "http://tools.example/xml/aspgj.xml";
+					XmlDocument xmlDoc = new XmlDocument();
+					xmlDoc.XmlResolver = null;
+					xmlDoc.Load(url);
 
-				//得到各个节点  
-				XmlNodeList nodeList = xmlDoc.SelectNodes("//item");
+					//得到各个节点  
+					XmlNodeList nodeList = xmlDoc.SelectNodes("//item");
 				
-				double version_new=0;
-				string down_url1="";
-				foreach (XmlNode node in nodeList)
-				{					
-					//版本号 
-					version_new = Convert.ToDouble(node.SelectSingleNode("version").InnerText);
-					//下载地址
-					down_url1=node.SelectSingleNode("url").InnerText;
-				}
+					double version_new=0;
+					string down_url1="";
+					foreach (XmlNode node in nodeList)
+					{					
+						//版本号 
+						version_new = Convert.ToDouble(node.SelectSingleNode("version").InnerText);
+						//下载地址
+						down_url1=node.SelectSingleNode("url").InnerText;
+					}
 				
-				if(version_new>Ver)
-				{
-					program_newver.Text="最新版本："+version_new.ToString("0.00");
-					down_load.Visible=true;
-					down_url.Text=down_url1;
+					if(version_new>Ver)
+					{
+						program_newver.Text="最新版本："+version_new.ToString("0.00");
+						down_load.Visible=true;
+						down_url.Text=down_url1;
+					}
+					else
+					{
+						program_newver.Text="此版已是最新版了";
+						down_load.Visible=false;
+						down_url.Text="";
+					}
 				}
-				else
+				catch (Exception)
 				{
-					program_newver.Text="此版已是最新版了";
-					down_load.Visible=false;
-					down_url.Text="";
+					//连不上升级服务器或升级文件有误
+					program_newver.Text="请检查您的网络情况";
 				}
 				
 			}
@@ -298,7 +306,7 @@ namespace asp开发工具3._版
 					{
 						//ACCESS数据库链接
 						OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + server_txt0);
-						conn.Open();
+						try { conn.Open(); } catch (Exception) { }//打不开时连接保持关闭，下面提示失败
 						if (conn.State == System.Data.ConnectionState.Open)
 						{
 							sitesave();
@@ -337,7 +345,7 @@ namespace asp开发工具3._版
 							//SqlServer2000或SqlServer2005
 							string conn_str = "Data Source=" + server_txt0 + ";Initial Catalog=" + db_name0 + ";Persist Security Info=True;User ID=" + user_name0 + ";Password=" + user_pass0 + "";
 							SqlConnection conn = new SqlConnection(conn_str);
-							conn.Open();
+							try { conn.Open(); } catch (Exception) { }//打不开时连接保持关闭，下面提示失败
 							if (conn.State == System.Data.ConnectionState.Open)
 							{
 								conn.Close();
@@ -402,7 +410,8 @@ namespace asp开发工具3._版
 					OleDbDataAdapter adapter = new OleDbDataAdapter("select * from " + tablename2, tempconn);
 					adapter.MissingSchemaAction = MissingSchemaAction.AddWithKey;
 					adapter.Fill(keytable);
-					keyname = keytable.PrimaryKey[0].ColumnName;
+					if (keytable.PrimaryKey.Length > 0)//没有主键的表返回空
+						keyname = keytable.PrimaryKey[0].ColumnName;
 					tempconn.Close();
 				}
 				finally
@@ -1427,13 +1436,14 @@ namespace asp开发工具3._版
 			string fpcode = "";
 			fpcode += "Function fpage(cs,sql,page,page_size)\r\n";
 			fpcode += "  Dim sql2,rs\r\n";
-			fpcode += "  s=Split(str,\"|\")\r\n";
+			fpcode += "  s=Split(cs,\"|\")\r\n";
 			fpcode += "  s2 = \"\"\r\n";
 			fpcode += "  For i=0 To UBound(s)\r\n";
-			fpcode += "        s2 = s2 & \" & \" & s(i) &\" = \" & server.URLEncode(request(s(i)))\r\n";
+			fpcode += "        s2 = s2 & \"&\" & s(i) &\"=\" & server.URLEncode(request(s(i)))\r\n";
 			fpcode += "  next\r\n";
 			fpcode += "  Call OpenConn\r\n";
 			fpcode += "  sql2=sql\r\n";
+			fpcode += "  Set rs=Server.CreateObject(\"Adodb.Recordset\")\r\n";
 			fpcode += "  rs.open sql2,conn,1,1\r\n";
 			fpcode += "  If Not rs.eof then\r\n";
 			fpcode += "      num=rs(0)\r\n";
@@ -1448,17 +1458,17 @@ namespace asp开发工具3._版
 			fpcode += "  else\r\n";
 			fpcode += "    pagenum=num\\page_size+1\r\n";
 			fpcode += "  end If\r\n";
-			fpcode += "  str = str &\"page=cint(page)\"&vbnewline\r\n";
-			fpcode += "  if page=1 then str = str &\"首页 | 上一页 |\" else str = str &\"<a href=\"\"?act=manage&page=1\"&s2&\"\"\">首页</a> | <a href=\"\"?act=manage&page=\" & page-1\"&s2&\" \"\">上一页</a> | \"\" & vbnewline\r\n";
+			fpcode += "  page=cint(page)\r\n";
+			fpcode += "  if page=1 then str = str &\"首页 | 上一页 |\" else str = str &\"<a href=\"\"?act=manage&page=1\"&s2&\"\"\">首页</a> | <a href=\"\"?act=manage&page=\" & page-1 & s2 & \"\"\">上一页</a> | \" & vbnewline\r\n";
 			fpcode += "  if page>5 then a=page-5 else a=1\r\n";
 			fpcode += "  if page<pagenum-5 then b=page+5 else b=pagenum\r\n";
 			fpcode += "  if page>5 then str = str & \"…\" & vbnewline\r\n";
 			fpcode += "  for i=a to b\r\n";
-			fpcode += "    if page=i then str = str & \" <font color=\"\"FF0000\"\">\"&i&\"</font> \" else str = str& \"<a href=\"\"?act=manage&page=\" & i\"&s2&\" & \"\"\"> \" & i & \"</a> \" & vbnewline\r\n";
+			fpcode += "    if page=i then str = str & \" <font color=\"\"FF0000\"\">\"&i&\"</font> \" else str = str& \"<a href=\"\"?act=manage&page=\" & i & s2 & \"\"\"> \" & i & \"</a> \" & vbnewline\r\n";
 			fpcode += "  next\r\n";
 			fpcode += "  if page<pagenum-5 then str=str& \"…\" & vbnewline\r\n";
 			fpcode += "  str=str& \" | \" & vbnewline\r\n";
-			fpcode += "  if pagenum=page then str = str& \"下一页 | 尾页\" else str = str& \"<a href=\"\"?act=manage&page=\"&page+1\"&s2&\"&\"\"\">下一页</a> | <a href=\"\"?act=manage&page=\"&pagenum\"&s2&\"&\"\"\">尾页</a>\"&vbnewline\r\n";
+			fpcode += "  if pagenum=page then str = str& \"下一页 | 尾页\" else str = str& \"<a href=\"\"?act=manage&page=\"&page+1 & s2 & \"&\"\"\">下一页</a> | <a href=\"\"?act=manage&page=\"&pagenum & s2 & \"&\"\"\">尾页</a>\"&vbnewline\r\n";
 			fpcode += "  str = str & \"&nbsp;&nbsp;&nbsp;<input type='text' name='page_size' size='3' maxlength='4' value='\"&page_size&\"'>条\"&fname&\"/页&nbsp;&nbsp;转到第<input type='text' name='page' size='3' maxlength='5' value='\"&page&\"' />页&nbsp;<input type=\"\"submit\"\" value=\"\"提交\"\" />\"&vbnewline\r\n";
 			fpcode += "  str = str &\">\"&vbnewline\r\n";
 			fpcode += " str = str &\"</div>\"&vbnewline \r\n";
@@ -1825,8 +1835,8 @@ namespace asp开发工具3._版
 				{
 					vbcode=vbcode+vbcode2;
 					vbcode=vbcode+frequestcode;
-					vbcode=vbcode+"Function Modify_"+tablename+"("+bl_p+","+fieldsname+")\r\n";
-					vbcode=vbcode+"    Dim "+fieldsname+",sql,"+rs_txt0+"\r\n";
+					vbcode=vbcode+"Function Modify_"+tablename+"("+(bl_p+","+fieldsname).TrimStart(',')+")\r\n";
+					vbcode=vbcode+"    Dim sql,"+rs_txt0+"\r\n";//字段都是参数，不能再Dim
 					vbcode += "    Call OpenConn\r\n";
 					vbcode=vbcode+"    sql=\""+sql_yj+"\"\r\n";
 					vbcode=vbcode+"    set "+rs_txt0+" = server.createobject(\"adodb.recordset\")\r\n";
