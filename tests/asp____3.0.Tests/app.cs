@@ -50,10 +50,7 @@ namespace asp开发工具3._版.tests
 		{
 			if (port == 0)
 			{
-				TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-				free.Start();
-				port = ((IPEndPoint)free.LocalEndpoint).Port;
-				free.Stop();
+				port = free_port();
 			}
 			servers.Add(Process.Start(new ProcessStartInfo("python3", Path.Combine(root, "stubs", script) + " " + port + " " + args) { UseShellExecute = false }));
 			for (int i = 0; i < 100; i++)
@@ -69,6 +66,16 @@ namespace asp开发工具3._版.tests
 				}
 			}
 			throw new Exception(script + " 没有启动");
+		}
+
+		//一个此刻没人监听的本机端口
+		public static int free_port()
+		{
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			int port = ((IPEndPoint)free.LocalEndpoint).Port;
+			free.Stop();
+			return port;
 		}
 
 		//SQL Server 替身（端口 1433）里的新数据库，返回数据库名

@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -28,12 +27,8 @@ namespace asp开发工具3._版.tests
 		[Fact]
 		public void an_unreachable_update_host_shows_the_network_message()
 		{
-			TcpListener closed = new TcpListener(IPAddress.Loopback, 0);
-			closed.Start();
-			int port = ((IPEndPoint)closed.LocalEndpoint).Port;
-			closed.Stop();
 			IWebProxy proxy = WebRequest.DefaultWebProxy;
-			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + port);
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + app.free_port());
 			try
 			{
 				Form1 form = app.open(app.db1());
