@@ -27,8 +27,9 @@ namespace asp开发工具3._版.tests
 		[Fact]
 		public void an_unreachable_update_host_shows_the_network_message()
 		{
+			int closed = app.free_port();//先让 app 设好 http_proxy，再记下默认代理
 			IWebProxy proxy = WebRequest.DefaultWebProxy;
-			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + app.free_port());
+			WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + closed);
 			try
 			{
 				Form1 form = app.open(app.db1());
