@@ -138,7 +138,7 @@ namespace asp开发工具3._版
 			svr = openFileDialog1.FileName;
 			if (svr != "")
 			{
-				server.Items.Add(svr.ToString());
+				server.Items.Add(svr);
 				server.SelectedIndex = server.Items.Count - 1;
 			}
 		}
@@ -685,7 +685,7 @@ namespace asp开发工具3._版
 				if (frmtemp.ShowDialog() == DialogResult.OK)
 				{
 					//生成排序
-					forder.Text = frmtemp.order_sql.Text.Trim().ToString();
+					forder.Text = frmtemp.order_sql.Text.Trim();
 				}
 				createsql();
 			}
@@ -711,7 +711,7 @@ namespace asp开发工具3._版
 				if (frmtemp.ShowDialog() == DialogResult.OK)
 				{
 					//生成where
-					fwhere.Text = frmtemp.where_sql.Text.Trim().ToString();
+					fwhere.Text = frmtemp.where_sql.Text.Trim();
 				}
 				createsql();
 			}
@@ -807,7 +807,7 @@ namespace asp开发工具3._版
 			if (db_type0 == 1)
 			{
 				string[] db = server_txt0.Split('\\', '/');
-				opencode += "    db=\"" + db[db.Length - 1].ToString() + "\"\r\n";
+				opencode += "    db=\"" + db[db.Length - 1] + "\"\r\n";
 				opencode += "    path = server.MapPath(db)\r\n";
 				opencode += "    Set conn = server.CreateObject(\"adodb.Connection\")\r\n";
 				opencode += "    connstr = \"provider=Microsoft.Jet.OLEDB.4.0;Data Source=\" & path \r\n";
@@ -1152,7 +1152,7 @@ namespace asp开发工具3._版
 			numcode = search_num.Text.Trim();
 			string pattern = "[^0-9]";
 			Regex reg = new Regex(pattern);
-			if (reg.IsMatch(numcode.ToString()))
+			if (reg.IsMatch(numcode))
 			{
 				MessageBox.Show("数量必须是数字！", msg_title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				search_num.Text = "1";
@@ -1223,9 +1223,9 @@ namespace asp开发工具3._版
 
 						for (int i = 0; i < collv_num; i++)
 						{
-							vbcode = vbcode + collp[i].ToString() + " = " + collv[i].ToString() + "\r\n";
-							sql_yj = sql_yj.Replace("@@" + collv[i].ToString() + "@", "\" & " + collp[i].ToString() + " & \"");
-							where = where.Replace("@@" + collv[i].ToString() + "@", "\" & " + collp[i].ToString() + " & \"");
+							vbcode = vbcode + collp[i] + " = " + collv[i] + "\r\n";
+							sql_yj = sql_yj.Replace("@@" + collv[i] + "@", "\" & " + collp[i] + " & \"");
+							where = where.Replace("@@" + collv[i] + "@", "\" & " + collp[i] + " & \"");
 						}
 					}
 
@@ -1527,7 +1527,7 @@ namespace asp开发工具3._版
 				{
 					for (int i = 0; i < collv_num; i++)
 					{
-						string tempvalue = collv[i].ToString();
+						string tempvalue = collv[i];
 						if (tempvalue.IndexOf("Form") > 0 || tempvalue.IndexOf("Querystring") > 0)
 						{
 							string tempvalue2 = "";
@@ -1563,8 +1563,8 @@ namespace asp开发工具3._版
 								}
 							}
 						}
-						vbcode = vbcode + collp[i].ToString() + " = " + tempvalue + "\r\n";
-						where = where.Replace("@@ " + collv[i].ToString().Trim() + "@", "\" & " + collp[i].ToString() + " & \"");
+						vbcode = vbcode + collp[i] + " = " + tempvalue + "\r\n";
+						where = where.Replace("@@ " + collv[i].Trim() + "@", "\" & " + collp[i] + " & \"");
 					}
 					if (headers.Length > 0)
 					{
@@ -1615,7 +1615,7 @@ namespace asp开发工具3._版
 				if (frmtemp.ShowDialog() == DialogResult.OK)
 				{
 					//生成where
-					fwhere2.Text = frmtemp.where_sql.Text.Trim().ToString();
+					fwhere2.Text = frmtemp.where_sql.Text.Trim();
 				}
 				del_createsql();
 			}
@@ -1686,8 +1686,8 @@ namespace asp开发工具3._版
 				if (bl_p!=""){
 					for (int i=0;i<collv_num;i++)
 					{
-						vbcode2=vbcode2+collp[i].ToString()+" = "+collv[i].ToString()+"\r\n";
-						where=where.Replace("@@"+collv[i].ToString()+"@","\" & "+collp[i].ToString()+" & \"");
+						vbcode2=vbcode2+collp[i]+" = "+collv[i]+"\r\n";
+						where=where.Replace("@@"+collv[i]+"@","\" & "+collp[i]+" & \"");
 					}
 				}
 				if (isfun==1)
@@ -1793,7 +1793,7 @@ namespace asp开发工具3._版
 					for (int i=0;i<collv_num;i++){
 
 						string tempvalue="";
-						tempvalue=collv[i].ToString();
+						tempvalue=collv[i];
 						if (tempvalue.IndexOf("Form")>0 || tempvalue.IndexOf("Querystring")>0)
 						{
 							string tempvalue2="";
@@ -1827,8 +1827,8 @@ namespace asp开发工具3._版
 								}
 							}
 						}
-						vbcode2=vbcode2+ws+collp[i].ToString()+" = "+tempvalue+"\r\n";
-						sql_yj=sql_yj.Replace("@@ "+collv[i].ToString().Trim()+"@","\" & "+collp[i].ToString()+" & \"");
+						vbcode2=vbcode2+ws+collp[i]+" = "+tempvalue+"\r\n";
+						sql_yj=sql_yj.Replace("@@ "+collv[i].Trim()+"@","\" & "+collp[i]+" & \"");
 					}
 				}
 				if(isfun==1)
@@ -1881,7 +1881,7 @@ namespace asp开发工具3._版
 				if (frmtemp.ShowDialog() == DialogResult.OK)
 				{
 					//生成where
-					modify_where2.Text = frmtemp.where_sql.Text.Trim().ToString();
+					modify_where2.Text = frmtemp.where_sql.Text.Trim();
 				}
 				modify_createsql();
 			}
