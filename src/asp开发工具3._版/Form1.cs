@@ -1181,12 +1181,10 @@ namespace asp开发工具3._版
 				//统计变量-开始
 				string bl_p = "";
 				string pathpattern = "\"(.*?)\"";
-				Match matchlate;
 				MatchCollection matchlatecollection = Regex.Matches(sql_yj, pathpattern);
 				foreach (Match vbp_match in matchlatecollection)
 				{
-					matchlate = vbp_match;
-					bl_p = bl_p + matchlate.Groups[1].Value + ",";
+					bl_p = bl_p + vbp_match.Groups[1].Value + ",";
 				}
 				if (bl_p.Length > 0)
 				{
@@ -1198,8 +1196,7 @@ namespace asp开发工具3._版
 				matchlatecollection = Regex.Matches(sql_yj, pathpattern);
 				foreach (Match vbp_match in matchlatecollection)
 				{
-					matchlate = vbp_match;
-					bl_v = bl_v + matchlate.Groups[1].Value + ",";
+					bl_v = bl_v + vbp_match.Groups[1].Value + ",";
 				}
 				if (bl_v.Length > 0)
 				{
@@ -1488,12 +1485,10 @@ namespace asp开发工具3._版
 			//统计变量-开始
 			string bl_p = "";
 			string pathpattern = "\"(.*?)\"";
-			Match matchlate;
 			MatchCollection matchlatecollection = Regex.Matches(where, pathpattern);
 			foreach (Match vbp_match in matchlatecollection)
 			{
-				matchlate = vbp_match;
-				bl_p = bl_p + matchlate.Groups[1].Value + ",";
+				bl_p = bl_p + vbp_match.Groups[1].Value + ",";
 			}
 			if (bl_p.Length > 0)
 			{
@@ -1505,8 +1500,7 @@ namespace asp开发工具3._版
 			matchlatecollection = Regex.Matches(where, pathpattern);
 			foreach (Match vbp_match in matchlatecollection)
 			{
-				matchlate = vbp_match;
-				bl_v = bl_v + matchlate.Groups[1].Value + ",";
+				bl_v = bl_v + vbp_match.Groups[1].Value + ",";
 			}
 			if (bl_v.Length > 0)
 			{
@@ -1648,12 +1642,10 @@ namespace asp开发工具3._版
 			//统计变量-开始
 			string bl_p="";
 			string pathpattern="\"(.*?)\"";
-			Match matchlate;
 			MatchCollection matchlatecollection=Regex.Matches(where,pathpattern);
 			foreach (Match vbp_match in matchlatecollection)
 			{
-				matchlate=vbp_match;
-				bl_p=bl_p+matchlate.Groups[1].Value+",";
+				bl_p=bl_p+vbp_match.Groups[1].Value+",";
 			}
 			if(bl_p.Length>0)
 			{
@@ -1665,8 +1657,7 @@ namespace asp开发工具3._版
 			matchlatecollection=Regex.Matches(where,pathpattern);
 			foreach (Match vbp_match in matchlatecollection)
 			{
-				matchlate=vbp_match;
-				bl_v=bl_v+matchlate.Groups[1].Value+",";
+				bl_v=bl_v+vbp_match.Groups[1].Value+",";
 			}
 			if(bl_v.Length>0)
 			{
@@ -1756,12 +1747,10 @@ namespace asp开发工具3._版
 			string bl_p="";
 			string pathpattern="\"(.*?)\"";
 			string sql_yj=modify_sqlyj.Text.Trim();
-			Match matchlate;
 			MatchCollection matchlatecollection=Regex.Matches(sql_yj,pathpattern);
 			foreach (Match vbp_match in matchlatecollection)
 			{
-				matchlate=vbp_match;
-				bl_p=bl_p+matchlate.Groups[1].Value+",";
+				bl_p=bl_p+vbp_match.Groups[1].Value+",";
 			}
 			if(bl_p.Length>0)
 			{
@@ -1773,8 +1762,7 @@ namespace asp开发工具3._版
 			matchlatecollection=Regex.Matches(sql_yj,pathpattern);
 			foreach (Match vbp_match in matchlatecollection)
 			{
-				matchlate=vbp_match;
-				bl_v=bl_v+matchlate.Groups[1].Value+",";
+				bl_v=bl_v+vbp_match.Groups[1].Value+",";
 			}
 			if(bl_v.Length>0)
 			{
