@@ -729,8 +729,8 @@ namespace asp开发工具3._版
 			{
 				delserver = server.Items[server.SelectedIndex].ToString();
 
-				string yesno = MessageBox.Show("确定要删除这个链接吗？", msg_title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question).ToString();
-				if (yesno == "OK")
+				DialogResult yesno = MessageBox.Show("确定要删除这个链接吗？", msg_title, MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+				if (yesno == DialogResult.OK)
 				{
 					//获取已有链接
 					OleDbConnection conn = new OleDbConnection(dbpath);
