@@ -358,6 +358,7 @@ namespace asp开发工具3._版
 								if (sqlcom.ExecuteScalar() == null)
 								{
 									MessageBox.Show("没有记录", msg_title, MessageBoxButtons.OK, MessageBoxIcon.Information);
+									conn.Close();
 									return;
 								}
 								String tablename = "";
@@ -431,20 +432,26 @@ namespace asp开发工具3._版
 				cmd.Connection = conn;
 
 				conn.Open();
-				if (cmd.ExecuteScalar() != null)
+				try
 				{
-					SqlDataReader reader = cmd.ExecuteReader();
-					if (reader.Read())
+					if (cmd.ExecuteScalar() != null)
 					{
-						keyname = reader["column_name"].ToString();
+						SqlDataReader reader = cmd.ExecuteReader();
+						if (reader.Read())
+						{
+							keyname = reader["column_name"].ToString();
+						}
+						reader.Close();
 					}
-					reader.Close();
+					else
+					{
+						MessageBox.Show("抱歉，未获取到主键名", msg_title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					}
 				}
-				else
+				finally
 				{
-					MessageBox.Show("抱歉，未获取到主键名", msg_title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					conn.Close();
 				}
-				conn.Close();
 			}
 			else
 			{
@@ -955,44 +962,50 @@ namespace asp开发工具3._版
 					cmd.Parameters.AddWithValue("@tablename", m_tablename);
 					cmd.Connection = conn;
 					conn.Open();
-					if (cmd.ExecuteScalar() != null)
+					try
 					{
-						String keyname = getkeyname(m_tablename);
-						SqlDataReader reader = cmd.ExecuteReader();
-						String fieldsname = "";
-						while (reader.Read())
+						if (cmd.ExecuteScalar() != null)
 						{
-							fieldsname = "";
-							fieldsname = reader["Name"].ToString();
-							if (tid == 1)
+							String keyname = getkeyname(m_tablename);
+							SqlDataReader reader = cmd.ExecuteReader();
+							String fieldsname = "";
+							while (reader.Read())
 							{
-								search_fieldname.Items.Add(fieldsname, false);
+								fieldsname = "";
+								fieldsname = reader["Name"].ToString();
+								if (tid == 1)
+								{
+									search_fieldname.Items.Add(fieldsname, false);
+								}
+								else if (tid == 2)
+								{
+									if (fieldsname != keyname)
+										add_fieldname.Items.Add(fieldsname, true);
+								}
+								else if (tid == 3)
+								{
+								}
+								else if (tid == 4)
+								{
+									if (fieldsname != keyname)
+										modify_fieldname.Items.Add(fieldsname, false);
+								}
+								else
+								{
+									form_fieldname.Items.Add(fieldsname, false);
+								}
 							}
-							else if (tid == 2)
-							{
-								if (fieldsname != keyname)
-									add_fieldname.Items.Add(fieldsname, true);
-							}
-							else if (tid == 3)
-							{
-							}
-							else if (tid == 4)
-							{
-								if (fieldsname != keyname)
-									modify_fieldname.Items.Add(fieldsname, false);
-							}
-							else
-							{
-								form_fieldname.Items.Add(fieldsname, false);
-							}
+							reader.Close();
 						}
-						reader.Close();
+						else
+						{
+							MessageBox.Show("出错");
+						}
 					}
-					else
+					finally
 					{
-						MessageBox.Show("出错");
+						conn.Close();
 					}
-					conn.Close();
 				}
 			}
 
@@ -1025,6 +1038,16 @@ namespace asp开发工具3._版
 					}
 					updatecode = updatecode + "    " + rs_txt0 + "(\"" + keyname + "\") = " + keyname + "\r\n";
 				}
+			}
+			if (add_tablename.SelectedIndex < 0)
+			{
+				MessageBox.Show("表名不能为空！请检查", msg_title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
+			if (fieldsname == "")
+			{
+				MessageBox.Show("字段不能为空！请检查", msg_title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
 			}
 			fieldsname = fieldsname.Substring(0, fieldsname.Length - 1);
 			string tablename2 = "";
@@ -1132,6 +1155,11 @@ namespace asp开发工具3._版
 			if (codetype2.Checked == true) { codetype = 2; }
 			if (codetype3.Checked == true) { codetype = 3; }
 			if (codetype4.Checked == true) { codetype = 4; }
+			if (seach_tablename.SelectedIndex < 0)
+			{
+				MessageBox.Show("表名不能为空！请检查", msg_title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 			tablename = seach_tablename.Items[seach_tablename.SelectedIndex].ToString();
 			int isselect = 0;
 			string selectcode = "";
@@ -1741,6 +1769,11 @@ namespace asp开发工具3._版
 					}
 					fieldsupdate=fieldsupdate+ws+rs_txt0+"(\""+keyname+"\") = "+keyname+"\r\n";
 				}
+			}
+			if (fieldsname=="")
+			{
+				MessageBox.Show("字段不能为空！请检查",msg_title,MessageBoxButtons.OK,MessageBoxIcon.Hand);
+				return;
 			}
 			fieldsname=fieldsname.Substring(0,fieldsname.Length-1);
 			//统计变量-开始

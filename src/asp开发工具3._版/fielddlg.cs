@@ -26,12 +26,18 @@ namespace asp开发工具3._版
 			{
 				OleDbConnection conn = new OleDbConnection("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + server_txt0);
 				conn.Open();
-				DataTable dt = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tablename });
-				foreach (DataRow dr in dt.Rows)
+				try
 				{
-					fieldname.Items.Add(dr["COLUMN_NAME"].ToString());
+					DataTable dt = conn.GetOleDbSchemaTable(OleDbSchemaGuid.Columns, new object[] { null, null, tablename });
+					foreach (DataRow dr in dt.Rows)
+					{
+						fieldname.Items.Add(dr["COLUMN_NAME"].ToString());
+					}
 				}
-				conn.Close();
+				finally
+				{
+					conn.Close();
+				}
 			}
 			else
 			{
@@ -40,13 +46,19 @@ namespace asp开发工具3._版
 				SqlCommand cmd = new SqlCommand("Select Name from SysColumns Where id=Object_Id(@tablename) order by syscolumns.colid", conn);
 				cmd.Parameters.AddWithValue("@tablename", tablename);
 				conn.Open();
-				SqlDataReader reader = cmd.ExecuteReader();
-				while (reader.Read())
+				try
 				{
-					fieldname.Items.Add(reader["Name"].ToString());
+					SqlDataReader reader = cmd.ExecuteReader();
+					while (reader.Read())
+					{
+						fieldname.Items.Add(reader["Name"].ToString());
+					}
+					reader.Close();
 				}
-				reader.Close();
-				conn.Close();
+				finally
+				{
+					conn.Close();//读字段出错时也要关掉，连接才回到连接池
+				}
 			}
 			if (fieldname.Items.Count > 0)
 			{

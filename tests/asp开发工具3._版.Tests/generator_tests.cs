@@ -130,6 +130,21 @@ namespace asp开发工具3._版.tests
 		}
 
 		[Fact]
+		public void query_add_and_modify_without_a_table_or_a_field_say_so()
+		{
+			Form1 form = app.connect_access();
+			Assert.Equal(new[] { "表名不能为空！请检查" }, app.click(form, "button6_Click"));
+			Assert.Equal(new[] { "表名不能为空！请检查" }, app.click(form, "button10_Click"));
+			app.get<ComboBox>(form, "add_tablename").SelectedIndex = 0;
+			app.get<CheckedListBox>(form, "add_fieldname").SetItemChecked(0, false);
+			app.get<CheckedListBox>(form, "add_fieldname").SetItemChecked(1, false);
+			Assert.Equal(new[] { "字段不能为空！请检查" }, app.click(form, "button10_Click"));
+			app.get<ComboBox>(form, "modify_tablename").SelectedIndex = 0;
+			Assert.Equal(new[] { "字段不能为空！请检查" }, app.click(form, "button11_Click"));
+			form.Dispose();
+		}
+
+		[Fact]
 		public void delete_code_deletes_with_and_without_where()
 		{
 			Form1 form = app.connect_access();

@@ -1,3 +1,6 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -61,6 +64,33 @@ namespace asp开发工具3._版.tests
 			app.create_sql_db("select 1");
 			app.get<TextBox>(form, "password").Text = "pw";
 			Assert.Equal(new[] { "数据库连接失败！" }, app.click(form, "Button2Click"));
+			form.Dispose();
+		}
+
+		//本进程连到 SQL Server 替身（端口 1433，十六进制 0599）且已建立的连接数
+		static int connections()
+		{
+			return File.ReadLines("/proc/net/tcp").Select(line => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+				.Count(field => field[2].EndsWith(":0599") && field[3] == "01");
+		}
+
+		[Fact]
+		public void a_database_without_tables_says_so_and_gives_the_connection_back()
+		{
+			Form1 form = app.open(app.db1());
+			app.get<RadioButton>(form, "dbtype2").Checked = true;
+			app.get<ComboBox>(form, "server").Text = "(local)";
+			app.get<TextBox>(form, "dbname").Text = app.create_sql_db("select 1");
+			app.get<TextBox>(form, "username").Text = "sa";
+			app.get<TextBox>(form, "password").Text = "pw";
+			SqlConnection.ClearAllPools();
+			int before = connections();
+			for (int i = 0; i < 3; i++)
+			{
+				Assert.Equal(new[] { "链接成功！", "没有记录" }, app.click(form, "Button2Click"));
+			}
+			//连接每次都还回连接池，三次用的是同一个
+			Assert.Equal(before + 1, connections());
 			form.Dispose();
 		}
 
