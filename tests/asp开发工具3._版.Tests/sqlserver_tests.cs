@@ -67,7 +67,7 @@ namespace asp开发工具3._版.tests
 			form.Dispose();
 		}
 
-		//本进程连到 SQL Server 替身（端口 1433，十六进制 0599）且已建立的连接数
+		//本机连到 SQL Server 替身（端口 1433，十六进制 0599）且已建立的连接数
 		static int connections()
 		{
 			return File.ReadLines("/proc/net/tcp").Select(line => line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
